@@ -1,0 +1,15 @@
+using System.Web;
+using System.Web.SessionState;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public class BasePage : System.Web.UI.Page
+{
+    public BasePage()
+    {
+    }
+
+}
