@@ -12,7 +12,7 @@ using solveNo_gl.Model;
 
 
 using System.Web.Services;
-using solveNo_rc.Model;
+using clbPelvitec_rc.Model;
 
 /// <summary>
 /// jiancha 的摘要说明
@@ -43,7 +43,7 @@ public class jiancha : System.Web.Services.WebService
     }
 
 
-    return new solveNo_rc.BLL_kz.rc_qiye().GetModelList(str);
+    return new clbPelvitec_rc.BLL_kz.rc_qiye().GetModelList(str);
     }
 
     [WebMethod]
@@ -54,7 +54,7 @@ public class jiancha : System.Web.Services.WebService
             return null;
         }
 
-        return new solveNo_rc.BLL_kz.rc_zhiwei().GetModelList(str);
+        return new clbPelvitec_rc.BLL_kz.rc_zhiwei().GetModelList(str);
     }
 
 }

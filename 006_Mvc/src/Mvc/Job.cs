@@ -35,7 +35,7 @@ namespace Job
         {
             try
             {
-                clbzhuce.BLL.gl_users use = new clbzhuce.BLL.gl_users();
+                solveNo_gl.BLL.gl_users use = new solveNo_gl.BLL.gl_users();
                 use.zhucesite();
             }
             catch (Exception e)

@@ -80,7 +80,7 @@ public class admin_zxgl_zxgl_Modify : adminBasePage{
 
         if (str_err != "")
         {//错误提示
-            MessageBox.Show(this, str_err);
+            MessageTint.Show(this, str_err);
             return;
         }
 

@@ -10,7 +10,6 @@ using publicClass;
 using clbPelvitec_rc.Model;
 using clbPelvitec_rc.BLL;
 
-using clbPelvitec_rc.DALFactory;
 
 
 /// <summary>
