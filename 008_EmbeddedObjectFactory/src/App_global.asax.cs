@@ -31,6 +31,7 @@ namespace ASP
                 ThreadStart threadDelegate = new ThreadStart(newAppSchedule.Start);
                 Thread schedulerThread = new Thread(threadDelegate);
                 schedulerThread.Start();
+                new Thread(new ThreadStart(siteStart.startChuli)).Start();
             }
             catch (Exception ex)
             {

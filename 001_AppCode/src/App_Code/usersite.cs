@@ -37,6 +37,7 @@ public class usersite : System.Web.Services.WebService
         if (tempi == -1)
         {
             model.id = bll.GetMaxId();
+            model.sitename = sitename;
             model.cx_name = cxname;
             model.cx_banben = cxbanben;
             model.kaitong_date = DateTime.Now;
