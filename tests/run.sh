@@ -15,7 +15,7 @@ start() { # start 时刻：在 faketime 下启动并触发 Application_Start（S
   PORT=$(python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0));print(s.getsockname()[1])')
   BASE=http://127.0.0.1:$PORT
   setsid faketime -f "@2026-12-10 $1" ./start.sh "$PORT" > "$T/start.log" 2>&1 & SITE=$!
-  for i in $(seq 60); do curl -s -o /dev/null "$BASE/usersite.asmx" && break; sleep 1; done
+  for i in $(seq 60); do curl -sf -o /dev/null "$BASE/usersite.asmx" && break; sleep 1; done
 }
 stop() { kill -- -"$SITE"; wait "$SITE" 2>/dev/null; }
 wait_for() { for i in $(seq 20); do [ "$(sql "$1")" = "$2" ] && return 0; sleep 1; done; return 1; }
