@@ -25,7 +25,7 @@ sqlite3 "$DB" < web/App_Data/schema.sql
 sql "insert into rc_qiye(id,name,taocanname,daoqi_date) values(1,'甲公司','VIP会员','2026-12-01'),(2,'乙公司','VIP会员','2099-01-01');
 insert into rc_zhiwei values(1,1,'会计','2026-01-01'),(2,2,'出纳','2026-01-01');
 insert into rc_qiuzhi values(1,1,'会计','张三','本科',3,'2026-12-01 10:00'),(2,1,'出纳','李四','大专',1,'2026-12-02 10:00'),(3,2,'司机','王五','高中',5,'2026-12-03');
-insert into rc_zixun values(1,1,'行业新闻','旧标题','2026-12-01','老王','<p>旧</p>',0);
+insert into rc_zixun values(1,1,'行业新闻','旧标题','2026-12-01','老王','<p>旧</p>',7);
 insert into rc_eml_job(email,lx) values('gr@example.com','gr'),('qy@example.com','qy');"
 
 start 01:00:00
@@ -37,7 +37,7 @@ post /admin/yjqf/ssyj.aspx -F ctlGrTitle=GrTitle -F ctlGrBody=GrBody -F ctlQyTit
 check "ssyj 保存" "grep -q '邮件信息保存成功' $T/out && [ \"\$(sql 'select gr_title,qy_body from rc_eml_site')\" = 'GrTitle|QyBody' ]"
 # 修改资讯
 curl -s -b "$C" "$BASE/admin/zxgl/zxgl_Modify.aspx?id=1" > "$T/page"
-check "zxgl_Modify 显示类型与资讯" "grep -q '<option selected=\"selected\" value=\"1\">行业新闻' $T/page && grep -q 'value=\"旧标题\"' $T/page && grep -q '老王' $T/page"
+check "zxgl_Modify 显示类型与资讯" "grep -q '<option selected=\"selected\" value=\"1\">行业新闻' $T/page && grep -q 'value=\"旧标题\"' $T/page && grep -q '老王' $T/page && grep -q 'value=\"7\" name=\"txtpr\"' $T/page"
 post "/admin/zxgl/zxgl_Modify.aspx?id=1" -F ctlrc_zixun_lx=2 -F txttitle= -F txtzuozhe=李 -F txtneirong=x -F txtpr=abc -F btnAdd=1 > "$T/out"
 check "zxgl_Modify 标题空且排序非数字" "grep -q '标题不能为空！.*排序值必须是数字！' $T/out && [ \"\$(sql 'select title from rc_zixun')\" = '旧标题' ]"
 post "/admin/zxgl/zxgl_Modify.aspx?id=1" -F ctlrc_zixun_lx=2 -F txttitle=新标题 -F txtzuozhe=小李 --form-string 'txtneirong=<p>新内容</p>' -F txtpr=5 -F btnAdd=1 > "$T/out"
@@ -70,6 +70,7 @@ check "未登录跳转到登录页" "[ \"\$(for u in admin/yjqf/ssyj.aspx 'admin
 # 后台任务与服务
 check "01:00 VIP 到期回到普通会员，未到期的保留" "[ \"\$(sql 'select taocanname from rc_qiye order by id' | tr '\n' ' ')\" = '普通会员 VIP会员 ' ]"
 check "启动时登记站点" "wait_for 'select count(*),sitename,sitekey from gl_users' '1|pelvitec_rc|pelvitec-sitekey'"
+check "同名站点换 key 登记被拒" "curl -s -d 'sitename=pelvitec_rc&cxname=x&cxbanben=2&sitekey=other' $BASE/usersite.asmx/zhucesite | grep -q 'xsi:nil=\"true\"' && [ \"\$(sql 'select sitekey from gl_users')\" = pelvitec-sitekey ]"
 curl -s -d 'key=pelvitec-sitekey&str=id=2' "$BASE/jiancha.asmx/gtqy" > "$T/out"
 check "jiancha gtqy/gtzw" "grep -q '<name>乙公司</name>' $T/out && ! grep -q '甲公司' $T/out && curl -s -d 'key=pelvitec-sitekey&str=qiye_id=1' $BASE/jiancha.asmx/gtzw | grep -q '<name>会计</name>'"
 check "jiancha 错误 key 返回空" "curl -s -d 'key=bad&str=' $BASE/jiancha.asmx/gtqy | grep -q 'xsi:nil=\"true\"'"

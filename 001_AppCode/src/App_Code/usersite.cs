@@ -51,6 +51,10 @@ public class usersite : System.Web.Services.WebService
         else
         {
             model = bll.GetModel(tempi);
+            if (model.sitekey != sitekey)
+            {
+                return null;
+            }
 
             model.zuixin_date = DateTime.Now;
             model.sitekey = sitekey;

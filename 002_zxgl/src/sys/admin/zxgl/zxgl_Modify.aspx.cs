@@ -45,6 +45,7 @@ public class admin_zxgl_zxgl_Modify : adminBasePage{
         txttitle.Text = model.title;
         txtzuozhe.Text = model.zuozhe;
         txtneirong.Text = model.neirong;
+        txtpr.Text = model.pr.ToString();
 
     }
     #endregion
