@@ -44,15 +44,15 @@ public class qiye_index : qiyeBasePage, System.Web.SessionState.IRequiresSession
         string fabu_date = "";
         string gongzuonx = "";
         string text = "";
-        for (int i = 0; (i < ds.Tables[0].Rows.Count); i = (i + 1)) {
+        for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
             id = ds.Tables[0].Rows[i]["id"].ToString();
             fabu_date = ds.Tables[0].Rows[i]["fabu_date"].ToString();
             zhiweiname = ds.Tables[0].Rows[i]["zhiweiname"].ToString();
             username = ds.Tables[0].Rows[i]["username"].ToString();
             jiaoyucd = ds.Tables[0].Rows[i]["jiaoyucd"].ToString();
             gongzuonx = ds.Tables[0].Rows[i]["gongzuonx"].ToString();
-            strUrl = ("createhtml/rencai_" + id + ".htm");
-            text = (text + " <li style=\"width: 99%\">  <a href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(strUrl) + "\" target=_blank>          <div style=\"width: 70px\">              " + System.Web.HttpUtility.HtmlEncode(fabu_date.Split(' ')[0]) + "</div>          <div style=\"width: 102px\">              " + System.Web.HttpUtility.HtmlEncode(username) + "</div>          <div style=\"width: 70px\">              " + System.Web.HttpUtility.HtmlEncode(jiaoyucd) + "</div>          <div style=\"width: 247px\">              " + System.Web.HttpUtility.HtmlEncode(zhiweiname) + "</div>          <div style=\"width: 52px\">              " + System.Web.HttpUtility.HtmlEncode(gongzuonx) + "年</div> </a></li>");
+            strUrl = "createhtml/rencai_" + id + ".htm";
+            text = text + " <li style=\"width: 99%\">  <a href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(strUrl) + "\" target=_blank>          <div style=\"width: 70px\">              " + System.Web.HttpUtility.HtmlEncode(fabu_date.Split(' ')[0]) + "</div>          <div style=\"width: 102px\">              " + System.Web.HttpUtility.HtmlEncode(username) + "</div>          <div style=\"width: 70px\">              " + System.Web.HttpUtility.HtmlEncode(jiaoyucd) + "</div>          <div style=\"width: 247px\">              " + System.Web.HttpUtility.HtmlEncode(zhiweiname) + "</div>          <div style=\"width: 52px\">              " + System.Web.HttpUtility.HtmlEncode(gongzuonx) + "年</div> </a></li>";
         }
         return text;
     }

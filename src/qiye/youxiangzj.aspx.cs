@@ -45,7 +45,7 @@ public class qiye_youxiangzj : qiyeBasePage, System.Web.SessionState.IRequiresSe
 	protected System.Web.UI.HtmlControls.HtmlForm form1;
 
 	protected void Page_Load(object sender, System.EventArgs e) {
-		if ((base.IsPostBack == false)) {
+		if (!IsPostBack) {
 			this.pageload();
 		}
 	}
@@ -54,52 +54,47 @@ public class qiye_youxiangzj : qiyeBasePage, System.Web.SessionState.IRequiresSe
 		clbPelvitec_rc.BLL.rc_qiye bll = new clbPelvitec_rc.BLL.rc_qiye();
 		clbPelvitec_rc.Model.rc_qiye model = bll.GetModel(userId);
 		this.txtshenhe.SelectedValue = model.shenhe.ToString();
-		if ((model.zhizhaozp.Trim() == "")) {
+		if (model.zhizhaozp.Trim() == "") {
 			this.ctlimg.InnerHtml = "无证件图片请上传!";
 		}
 		else {
-			this.ctlimg.InnerHtml = ("<img src=\"" 
-						+ (model.zhizhaozp + "\" />"));
+			this.ctlimg.InnerHtml = "<img src=\"" 
+						+ model.zhizhaozp + "\" />";
 		}
 	}
 
 	protected void Button4_Click(object sender, System.EventArgs e) {
-		if ((this.fulogo.FileName == "")) {
+		if (this.fulogo.FileName == "") {
 			publicClass.MessageTint.Show(this, "请先选择需要上传的gif,jpg格式图片！");
 			return;
 		}
 		string fullName = this.fulogo.FileName;
 		string extension;
 		string newFileName;
-		char[] local0 = new char[] {
-				'.'};
-		string[] local1 = fullName.Split(local0);
-		char[] local2 = new char[] {
-				'.'};
-		extension = local1[(this.fulogo.FileName.Split(local2).Length - 1)];
-		if (((extension.ToLower() != "jpg") 
-					&& (extension.ToLower() != "gif"))) {
+		extension = fullName.Split('.')[this.fulogo.FileName.Split('.').Length - 1];
+		if (extension.ToLower() != "jpg" 
+					&& extension.ToLower() != "gif") {
 			publicClass.MessageTint.Show(this, "必须是jpg,gif格式！");
 			return;
 		}
-		newFileName = (publicClass.Fuzhu.getAppBaseUrl() 
-					+ ("createhtml/gongsi_img_" 
-					+ (userId + ("." + extension))));
+		newFileName = publicClass.Fuzhu.getAppBaseUrl() 
+					+ "createhtml/gongsi_img_" 
+					+ userId + "." + extension;
 		try {
 			this.fulogo.SaveAs(newFileName);
 		}
 		catch (System.Exception ex) {
-			publicClass.MessageTint.Show(this, ("上传失败！程序异常：" + ex.Message));
+			publicClass.MessageTint.Show(this, "上传失败！程序异常：" + ex.Message);
 			return;
 		}
 		publicClass.MessageTint.Show(this, "证件图片上传成功！");
 		clbPelvitec_rc.BLL.rc_qiye bll = new clbPelvitec_rc.BLL.rc_qiye();
 		clbPelvitec_rc.Model.rc_qiye model = bll.GetModel(userId);
-		model.zhizhaozp = (publicClass.Fuzhu.getYuming() 
-					+ ("createhtml/gongsi_img_" 
-					+ (userId + ("." + extension))));
+		model.zhizhaozp = publicClass.Fuzhu.getYuming() 
+					+ "createhtml/gongsi_img_" 
+					+ userId + "." + extension;
 		bll.Update(model);
-		this.ctlimg.InnerHtml = ("<img src=\"" 
-					+ (model.zhizhaozp + "\" />"));
+		this.ctlimg.InnerHtml = "<img src=\"" 
+					+ model.zhizhaozp + "\" />";
 	}
 }

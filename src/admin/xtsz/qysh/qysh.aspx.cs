@@ -23,6 +23,6 @@ public class admin_xtsz_qysh_qysh : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        MessageTint.Show((Page)this, "免费版此功能不能使用！");
+        MessageTint.Show(this, "免费版此功能不能使用！");
     }
 }
